@@ -1,0 +1,11 @@
+namespace ProjetAGL
+{
+    interface ISearch
+    {
+        /// <summary>
+        /// Answers yes or no for a single word; null handling is unspecified.
+        /// </summary>
+        bool voisin(string mot);
+
+    }
+}
