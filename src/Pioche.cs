@@ -14,7 +14,7 @@ namespace ProjetAGL
             //deuxieme lien bilbio: http://stackoverflow.com/questions/32668267/read-line-randomly-from-text-file-c-sharp
             string mot = null;
                         
-            string [] lignes = File.ReadAllLines(@"C:\Mixmo\dico.txt");
+            string [] lignes = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "dico.txt"));
             Random rnd = new Random();
             int index = rnd.Next(100000);
 
