@@ -15,7 +15,7 @@ namespace ProjetAGL
         private IAssignation assignation = new Assignation();
         private ISearch search = new Search();
         private IWinner winner = new Winner();
-        private char[] lettres = new char[0];
+        private char[] lettres;
         private Timer timer = new Timer();
         internal TextBox txtNom = new TextBox();
         internal NumericUpDown numNiveau = new NumericUpDown();
