@@ -15,13 +15,11 @@ namespace ProjetAGL
         {
             int compteur = 0;
             char[] piochage =  pioche.piocher();
-            string chaine;
             // Labels take the letters in this order. The draw must give at least six letters.
             Label[] lbl = { lblLettre1, lblLettre2, lblLettre3, lblLettre4, lblLettre5, lblLettre6 };
             foreach (Label lblTemporaire in lbl)
             {
-                chaine = char.ToString(piochage[compteur]);
-                lblTemporaire.Text = chaine;
+                lblTemporaire.Text = char.ToString(piochage[compteur]);
                 tableau[compteur] = piochage[compteur];
                 compteur++;
             }
